@@ -1,0 +1,9 @@
+namespace CommonComponents
+{
+    public class OutItemSelect:IObjectSelect
+    {
+        public override void init()
+        {
+        }
+    }
+}
