@@ -27,7 +27,7 @@ namespace CommonComponents {
         /// </summary>
         /// <returns></returns>
         public override string getConnectionString() {
-            return customerSelect1.getTableName();
+            return customerSelect1.ConnectionString;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace CommonComponents
         }
         public override string getConnectionString()
         {
-            return goodsSelect1.getTableName();
+            return goodsSelect1.ConnectionString;
         }
         public override bool hasSelected()
         {

@@ -21,7 +21,7 @@ namespace CommonComponents
         }
         public override string getConnectionString()
         {
-            return warehouseSelect1.getTableName();
+            return warehouseSelect1.ConnectionString;
         }
         public override bool hasSelected()
         {
