@@ -28,6 +28,7 @@ namespace CommonComponents
 		private int keyColumn = 0;
 		private System.Windows.Forms.ListView listView1;
 		private System.Windows.Forms.ListView listView2;
+		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Button button1;
 		private System.Windows.Forms.Button button2;
 
@@ -36,60 +37,66 @@ namespace CommonComponents
 		{
 			this.listView1 = new System.Windows.Forms.ListView();
 			this.listView2 = new System.Windows.Forms.ListView();
+			this.panel1 = new System.Windows.Forms.Panel();
 			this.button1 = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
+			this.panel1.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// listView1
 			// 
-			this.listView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.listView1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.listView1.FullRowSelect = true;
 			this.listView1.HideSelection = false;
-			this.listView1.Location = new System.Drawing.Point(3, 3);
 			this.listView1.Name = "listView1";
-			this.listView1.Size = new System.Drawing.Size(180, 394);
+			this.listView1.Size = new System.Drawing.Size(190, 400);
 			this.listView1.TabIndex = 0;
 			this.listView1.View = System.Windows.Forms.View.Details;
 			// 
+			// panel1
+			// 
+			this.panel1.Controls.Add(this.button1);
+			this.panel1.Controls.Add(this.button2);
+			this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(44, 400);
+			this.panel1.TabIndex = 1;
+			// 
 			// button1
 			// 
-			this.button1.Anchor = System.Windows.Forms.AnchorStyles.Right;
-			this.button1.Location = new System.Drawing.Point(189, 170);
+			this.button1.Location = new System.Drawing.Point(2, 150);
 			this.button1.Name = "button1";
 			this.button1.Size = new System.Drawing.Size(40, 22);
-			this.button1.TabIndex = 1;
+			this.button1.TabIndex = 0;
 			this.button1.Text = ">";
 			this.button1.Click += new System.EventHandler(this.button1_Click);
 			// 
 			// button2
 			// 
-			this.button2.Anchor = System.Windows.Forms.AnchorStyles.Right;
-			this.button2.Location = new System.Drawing.Point(189, 208);
+			this.button2.Location = new System.Drawing.Point(2, 190);
 			this.button2.Name = "button2";
 			this.button2.Size = new System.Drawing.Size(40, 22);
-			this.button2.TabIndex = 2;
+			this.button2.TabIndex = 1;
 			this.button2.Text = "<";
 			this.button2.Click += new System.EventHandler(this.button2_Click);
 			// 
 			// listView2
 			// 
-			this.listView2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
+			this.listView2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listView2.FullRowSelect = true;
 			this.listView2.HideSelection = false;
-			this.listView2.Location = new System.Drawing.Point(235, 3);
 			this.listView2.Name = "listView2";
-			this.listView2.Size = new System.Drawing.Size(186, 394);
-			this.listView2.TabIndex = 3;
+			this.listView2.TabIndex = 2;
 			this.listView2.View = System.Windows.Forms.View.Details;
 			// 
 			// IObjectSelect
 			// 
-			this.Controls.Add(this.listView1);
-			this.Controls.Add(this.button1);
-			this.Controls.Add(this.button2);
 			this.Controls.Add(this.listView2);
+			this.Controls.Add(this.panel1);
+			this.Controls.Add(this.listView1);
 			this.Name = "IObjectSelect";
 			this.Size = new System.Drawing.Size(424, 400);
+			this.panel1.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion
