@@ -8,7 +8,7 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || [ ! -e /u
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libgdiplus xvfb xauth >/dev/null
 fi
 cc -shared -fPIC -O2 -o stubs/kernel32/libkernel32.so stubs/kernel32/kernel32.c
-for project in tests; do
+for project in tests examples; do
     dotnet build "$project" -c Release -nologo -v q
     cp stubs/kernel32/libkernel32.so "$project/bin/Release/net48/"
 done
