@@ -3,7 +3,7 @@
 # example, and the kernel32 INI stand-in, which goes beside each program so Mono finds it.
 set -euo pipefail
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || [ ! -e /usr/lib/libgdiplus.so ] && ! ldconfig -p | grep -q libgdiplus; then
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! ldconfig -p | grep -q libgdiplus; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete libgdiplus xvfb xauth >/dev/null
 fi

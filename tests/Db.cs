@@ -69,5 +69,27 @@ namespace CommonComponents.Tests
             Application.DoEvents();
             return form;
         }
+
+        /// <summary>When the modal SelectDialog is open, ticks the items of ticked and clicks button (确定/取消).</summary>
+        public static void WhenDialogOpens(string[] ticked, string button, System.Action<SelectDialog> seen)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    SelectDialog dlg = f as SelectDialog;
+                    if (dlg == null || !dlg.Visible) continue;
+                    timer.Stop();
+                    seen(dlg);
+                    foreach (ListViewItem item in dlg.ListView1.Items)
+                        item.Checked = System.Array.IndexOf(ticked, item.Text) >= 0;
+                    Find<Button>(dlg, button).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
     }
 }

@@ -49,5 +49,21 @@ namespace CommonComponents.Tests
             Assert.Throws<System.Data.SqlClient.SqlException>(() => Db.Execute("select * from " + table));
             form.Close();
         }
+
+        [Fact]
+        public void InitViewWithTablesShowsThemAndStoresTheChosenRows()
+        {
+            Db.Fill("warehouse", new object[] { "W1", "一仓", "north" }, new object[] { "W2", "二仓", "north" }, new object[] { "W3", "三仓", "north" });
+            WarehouseSelect select = new WarehouseSelect();
+            Form form = Db.Host(select);
+            select.initView(Db.ConnectionString);
+            select.initView(Db.Execute("select warehouse_no, warehouse_na from warehouse where warehouse_no='W2'"),
+                Db.Execute("select warehouse_no, warehouse_na from warehouse where warehouse_no<>'W2'"), 0);
+            Assert.Equal(new[] { "W2" }, Texts(Db.Find<ListView>(select, "listView1")));
+            Assert.Equal(new[] { "W1", "W3" }, Texts(Db.Find<ListView>(select, "listView2")));
+            Assert.Equal(2, Db.Execute("select * from " + select.getTableName()).Rows.Count);
+            select.dropTable();
+            form.Close();
+        }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,28 +8,6 @@ namespace CommonComponents.Tests
         public SelectDialogTests()
         {
             Db.Fill("dictregion", new object[] { "a" }, new object[] { "b" }, new object[] { "c" });
-        }
-
-        /// <summary>When the modal SelectDialog is open, ticks the items of ticked and clicks button (确定/取消).</summary>
-        static void WhenDialogOpens(string[] ticked, string button, Action<SelectDialog> seen)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    SelectDialog dlg = f as SelectDialog;
-                    if (dlg == null || !dlg.Visible) continue;
-                    timer.Stop();
-                    seen(dlg);
-                    foreach (ListViewItem item in dlg.ListView1.Items)
-                        item.Checked = Array.IndexOf(ticked, item.Text) >= 0;
-                    Db.Find<Button>(dlg, button).PerformClick();
-                    return;
-                }
-            };
-            timer.Start();
         }
 
         [Fact]
@@ -58,12 +35,12 @@ namespace CommonComponents.Tests
             box.KeyId = "region";
             Form form = Db.Host(box);
             bool[] checkedAgain = null;
-            WhenDialogOpens(new[] { "a", "b" }, "button1", delegate { });
+            Db.WhenDialogOpens(new[] { "a", "b" }, "button1", delegate { });
             Db.Find<Button>(box, "button1").PerformClick();
             Assert.Equal("'a','b'", box.Value);
             Assert.Equal("a,b", Db.Find<TextBox>(box, "textBox1").Text);
 
-            WhenDialogOpens(new string[0], "button2", delegate(SelectDialog dlg)
+            Db.WhenDialogOpens(new string[0], "button2", delegate(SelectDialog dlg)
             {
                 checkedAgain = new[] { dlg.ListView1.Items[0].Checked, dlg.ListView1.Items[1].Checked, dlg.ListView1.Items[2].Checked };
             });

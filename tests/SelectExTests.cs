@@ -22,22 +22,7 @@ namespace CommonComponents.Tests
         /// <summary>Picks values in a filter's TextBoxSelect through its dialog.</summary>
         static void Pick(Control panel, string box, params string[] values)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    SelectDialog dlg = f as SelectDialog;
-                    if (dlg == null || !dlg.Visible) continue;
-                    timer.Stop();
-                    foreach (ListViewItem item in dlg.ListView1.Items)
-                        item.Checked = System.Array.IndexOf(values, item.Text) >= 0;
-                    Db.Find<Button>(dlg, "button1").PerformClick();
-                    return;
-                }
-            };
-            timer.Start();
+            Db.WhenDialogOpens(values, "button1", delegate { });
             Button button = Db.Find<Button>(Db.Find<Control>(panel, box), "button1");
             button.Focus();
             button.PerformClick();
