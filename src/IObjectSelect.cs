@@ -229,6 +229,9 @@ namespace CommonComponents
 			return ((Field)objectFields[keyColumn]).id;
 		}
 
+		/// <summary>
+		/// 首次调用时建立两个列表的列标题及保存已选对象的临时表
+		/// </summary>
 		private void createTable(SqlConnection conn)
 		{
 			if(listView1.Columns.Count == 0){
