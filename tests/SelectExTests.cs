@@ -53,6 +53,23 @@ namespace CommonComponents.Tests
         }
 
         [Fact]
+        public void GoodsSelectExFiltersByIdAndBrand()
+        {
+            Db.Fill("dictbrand", new object[] { "b1" }, new object[] { "b2" });
+            Db.Fill("goods", new object[] { "G1", "衬衫", "A", "b1", null, null, null, null, null, null, null, null, null },
+                new object[] { "G2", "长裤", "A", "b2", null, null, null, null, null, null, null, null, null });
+            GoodsSelectEx panel = new GoodsSelectEx();
+            Form form = Db.Host(panel);
+            panel.initView(Db.ConnectionString);
+            Type(panel, "goodsId", "G", "goodsSelect1");
+            Assert.Equal(2, Candidates(panel, "goodsSelect1"));
+            Pick(panel, "txtBrand", "b2");
+            Assert.Equal(1, Candidates(panel, "goodsSelect1"));
+            panel.dropTable();
+            form.Close();
+        }
+
+        [Fact]
         public void CustomerSelectExFiltersByIdAndLevel()
         {
             Db.Fill("dictlevel", new object[] { "A" }, new object[] { "B" });
