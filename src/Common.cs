@@ -22,7 +22,7 @@ namespace CommonComponents
 				conn.Open();
 				SqlCommand cmd = new SqlCommand("select max(cast(substring(fieldname,2,20) as int)) from dictsize", conn);
 				SqlDataReader reader = cmd.ExecuteReader();
-				if(reader.Read()){
+				if(reader.Read() && !reader.IsDBNull(0)){
 					sizeCount = reader.GetInt32(0);
 				}
 				reader.Close();
