@@ -124,6 +124,7 @@ namespace CommonComponents
 					strCon = strCon + ";pwd=" +(pwd==null? (pwd1 == null ? "" : pwd1.ToString()) : EncryptEx(pwd.ToString(), "TorvoZa")); 
 				
 				}
+				reg.Close();
 				strCon = strCon + ";Connect TimeOut=60;";
 			}catch(Exception e){
 				throw e;
