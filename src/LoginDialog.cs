@@ -89,7 +89,8 @@ namespace CommonComponents
             GetPrivateProfileString("Setup", "UserName", "", user, 255, System.Windows.Forms.Application.StartupPath + "\\mcs.ini");
             userno.Text =user.ToString();
             Configuration config = new Configuration();
-            connectionString = config.GetConnectionString();
+            if (connectionString == null)
+                connectionString = config.GetConnectionString();
              
         }
     }
