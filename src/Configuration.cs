@@ -31,29 +31,26 @@ namespace CommonComponents
 			}
 			
 			// 加密
-			string mMistext =mstext;
 			int msgLen =mstext.Length;
-			int sckCode =CodeWord.Length;
-			string numResult = "";
-			int secCode =0;	
+			int codeLength =CodeWord.Length;
+			int codeIndex =0;	
 			for (int i=0; i<msgLen; i++) 
 			{
-				string getMiChar =mMistext.Substring(i,1);
+				string getMiChar =mstext.Substring(i,1);
 				int messIndex =copy.IndexOf(getMiChar);
-				string getStr=CodeWord.Substring(secCode,1);
+				string codeChar=CodeWord.Substring(codeIndex,1);
 				for (int getStep=0; getStep<kk; getStep++) 
 				{
-					if (m[getStep].Substring(messIndex,1) ==getStr) 
+					if (m[getStep].Substring(messIndex,1) ==codeChar) 
 					{
-						numResult=m[getStep].Substring(0,1);
-						mimiCode =mimiCode + numResult;
+						mimiCode =mimiCode + m[getStep].Substring(0,1);
 						break;
 					}
 				}
-				secCode ++;
-				if (secCode >=sckCode) 
+				codeIndex ++;
+				if (codeIndex >=codeLength) 
 				{
-					secCode=0;
+					codeIndex=0;
 				}
 			}
 			return mimiCode;
@@ -75,30 +72,27 @@ namespace CommonComponents
 			}
 			
 			// 加密
-			string mMistext =mstext;
 			int msgLen =mstext.Length;
-			int sckCode =CodeWord.Length;
-			string numResult = "";
+			int codeLength =CodeWord.Length;
 			string mimiCode = "";
-			int secCode= 0;	
+			int codeIndex= 0;	
 			for (int i=0; i<msgLen; i++) 
 			{
-				string getMiChar =mMistext.Substring(i,1);
+				string getMiChar =mstext.Substring(i,1);
 				int messIndex =copy.IndexOf(getMiChar);
-				string getStr=CodeWord.Substring(secCode,1);
+				string codeChar=CodeWord.Substring(codeIndex,1);
 				for (int getStep=1; getStep<=kk; getStep++) 
 				{		
-					if (m[getStep].Substring(messIndex,1) ==getStr) 
+					if (m[getStep].Substring(messIndex,1) ==codeChar) 
 					{
-						numResult=m[getStep].Substring(0,1);
-						mimiCode +=numResult;
+						mimiCode +=m[getStep].Substring(0,1);
 						break;
 					}
 				}
-				secCode ++;
-				if (secCode >=sckCode) 
+				codeIndex ++;
+				if (codeIndex >=codeLength) 
 				{
-					secCode=0;
+					codeIndex=0;
 				}
 			}
 			return mimiCode;
