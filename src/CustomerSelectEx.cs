@@ -113,7 +113,7 @@ namespace CommonComponents {
         {
             if (e.KeyChar == 13)
             {
-                orgValue = "nobody#4!$#S";
+                orgValue = "sentinel#4!$#S";
                 customerSelect1.Focus();
             }
         }
